@@ -50,7 +50,7 @@ namespace RootPro.RootProCAD
     public abstract class ApplicationEntryPoint
     {
         protected Application Application;
-        protected CommandManager CommandManager;
+        protected CommandManager CommandManager => Application.CommandManager;
         protected abstract string PrimaryCookie { get; }
 
         protected virtual void FinishInitialization()
@@ -64,7 +64,6 @@ namespace RootPro.RootProCAD
         public void Load(Application application)
         {
             Application = application;
-            CommandManager = application.CommandManager;
             FinishInitialization();
         }
 
